@@ -1,0 +1,354 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace RusByPellaTia
+{
+    public partial class Form1 : Form
+    {
+        private void DownloadBtn_Click(object sender, EventArgs e) //СКАЧИВАНИЕ РУСИФИКАТОРА (НАЖАТА КНОПКА #1)
+        {
+            this.textBoxLOG.AppendText(Environment.NewLine + Environment.NewLine + " === СКАЧИВАНИЕ РУСИФИКАТОРА ==="); //ВЫВОД (>)
+            Console.WriteLine("=== СКАЧИВАНИЕ РУСИФИКАТОРА (нажата кнопка #1) ===");
+            // STATUS_INSTALL_RUS records which of the three buttons started the download. It is
+            // set before the worker thread starts so the value is in place when the thread reads
+            // it.
+            this.STATUS_INSTALL_RUS = 1; //СТАТУС СКАЧИВАНИЯ (КНОПКА #1)
+            // Every download, settings and file-management control is disabled before the worker
+            // starts, so no second request chain or conflicting file action can begin while this
+            // one runs.
+            this.checkingBtn.Enabled = false; //КНОПКА "ПРОВЕРКА ФАЙЛОВ" - ОТКЛЮЧЕНО
+            this.downloadBtn.Enabled = false; //КНОПКА (#1) - ОТКЛЮЧЕНО
+            this.downloadBtn2.Enabled = false; //КНОПКА (#2) - ОТКЛЮЧЕНО
+            this.downloadBtn3.Enabled = false; //КНОПКА (#3) - ОТКЛЮЧЕНО
+            this.downloadAppBtn.Enabled = false; //КНОПКА "СКАЧАТЬ СВОЙ РУСИФИКАТОР" - ОТКЛЮЧЕНО
+            this.LWAIT.Visible = true; //ЗАГРУЗКА... - ВКЛЮЧЕНО
+            this.забекапитьФайлыToolStripMenuItem.Enabled = false; //ПУНКТ C ФАЙЛАМИ АРХИВИРИОВАТЬ - ОТКЛЮЧЕНО
+            this.восстановитьФайлыToolStripMenuItem.Enabled = false; //ПУНКТ C ФАЙЛАМИ ВОССТАНОВИТЬ - ОТКЛЮЧЕНО
+            this.установитьРусификаторВручнуюToolStripMenuItem.Enabled = false; //ОТКРЫТИЕ ДИРЕКТОРИИ АВТОМАТИЧЕСКОЙ УСТАНОВКИ - ОТКЛЮЧЕНО
+            this.полностьюОчиститьНастройкиToolStripMenuItem.Enabled = false; //ПУНКТ ЧИСТКИ НАСТРОЕК - ОТКЛЮЧЕНО
+            this.очиститьИнформациюОбУстановленномРусификатореToolStripMenuItem.Enabled = false; //ПУНКТ ОЧИСТКИ ИНФОРМАЦИИ ОБ УСТАНОВЛЕННОМ РУС - ОТКЛЮЧЕНО
+            this.установитьНовыйПутьДоИгрыToolStripMenuItem.Enabled = false; //ПУНКТА УСТАНОВКИ ПУТИ ДО ИГРЫ - ОТКЛЮЧЕНО
+            // The link request runs on a separate thread so the network wait does not freeze the
+            // form.
+            Thread th1 = new Thread(this.CheckUpdateRAR); // ИНИЦИАЛИЗАЦИЯ ДЛЯ (ПОТОК) - #1
+            th1.Start(); //ЗАПУСК ПОТОКА
+            // This line is appended after Start, so worker log lines may appear before it.
+            this.textBoxLOG.AppendText(Environment.NewLine + " > Запускаю поток..."); //ВЫВОД (>)
+            Console.WriteLine("Запускаем поток *Преобразовываем ссылку скачивания русификатора*");
+        }
+
+        private void DownloadBtn2_Click(object sender, EventArgs e) //СКАЧИВАНИЕ РУСИФИКАТОРА (НАЖАТА КНОПКА #2)
+        {
+            this.textBoxLOG.AppendText(Environment.NewLine + Environment.NewLine + " === СКАЧИВАНИЕ РУСИФИКАТОРА ==="); //ВЫВОД (>)
+            Console.WriteLine("=== СКАЧИВАНИЕ РУСИФИКАТОРА (нажата кнопка #2) ===");
+            // Same flow as button #1; only the status value 2 differs.
+            this.STATUS_INSTALL_RUS = 2; //СТАТУС СКАЧИВАНИЯ (КНОПКА #2)
+            this.checkingBtn.Enabled = false; //КНОПКА "ПРОВЕРКА ФАЙЛОВ" - ОТКЛЮЧЕНО
+            this.downloadBtn.Enabled = false; //КНОПКА (#1) - ОТКЛЮЧЕНО
+            this.downloadBtn2.Enabled = false; //КНОПКА (#2) - ОТКЛЮЧЕНО
+            this.downloadBtn3.Enabled = false; //КНОПКА (#3) - ОТКЛЮЧЕНО
+            this.downloadAppBtn.Enabled = false; //КНОПКА "СКАЧАТЬ СВОЙ РУСИФИКАТОР" - ОТКЛЮЧЕНО
+            this.LWAIT.Visible = true; //ЗАГРУЗКА... - ВКЛЮЧЕНО
+            this.забекапитьФайлыToolStripMenuItem.Enabled = false; //ПУНКТ C ФАЙЛАМИ АРХИВИРИОВАТЬ - ОТКЛЮЧЕНО
+            this.восстановитьФайлыToolStripMenuItem.Enabled = false; //ПУНКТ C ФАЙЛАМИ ВОССТАНОВИТЬ - ОТКЛЮЧЕНО
+            this.установитьРусификаторВручнуюToolStripMenuItem.Enabled = false; //ОТКРЫТИЕ ДИРЕКТОРИИ АВТОМАТИЧЕСКОЙ УСТАНОВКИ - ОТКЛЮЧЕНО
+            this.полностьюОчиститьНастройкиToolStripMenuItem.Enabled = false; //ПУНКТ ЧИСТКИ НАСТРОЕК - ОТКЛЮЧЕНО
+            this.очиститьИнформациюОбУстановленномРусификатореToolStripMenuItem.Enabled = false; //ПУНКТ ОЧИСТКИ ИНФОРМАЦИИ ОБ УСТАНОВЛЕННОМ РУС - ОТКЛЮЧЕНО
+            this.установитьНовыйПутьДоИгрыToolStripMenuItem.Enabled = false; //ПУНКТА УСТАНОВКИ ПУТИ ДО ИГРЫ - ОТКЛЮЧЕНО
+            Thread th1 = new Thread(this.CheckUpdateRAR); // ИНИЦИАЛИЗАЦИЯ ДЛЯ (ПОТОК) - #1
+            th1.Start(); //ЗАПУСК ПОТОКА
+            this.textBoxLOG.AppendText(Environment.NewLine + " > Запускаю поток..."); //ВЫВОД (>)
+            Console.WriteLine("Запускаем поток *Преобразовываем ссылку скачивания русификатора*");
+        }
+
+        private void DownloadBtn3_Click(object sender, EventArgs e) //СКАЧИВАНИЕ РУСИФИКАТОРА (НАЖАТА КНОПКА #3)
+        {
+            this.textBoxLOG.AppendText(Environment.NewLine + Environment.NewLine + " === СКАЧИВАНИЕ РУСИФИКАТОРА ==="); //ВЫВОД (>)
+            Console.WriteLine("=== СКАЧИВАНИЕ РУСИФИКАТОРА (нажата кнопка #3) ===");
+            // Same flow as button #1; only the status value 3 differs.
+            this.STATUS_INSTALL_RUS = 3; //СТАТУС СКАЧИВАНИЯ (КНОПКА #3)
+            this.checkingBtn.Enabled = false; //КНОПКА "ПРОВЕРКА ФАЙЛОВ" - ОТКЛЮЧЕНО
+            this.downloadBtn.Enabled = false; //КНОПКА (#1) - ОТКЛЮЧЕНО
+            this.downloadBtn2.Enabled = false; //КНОПКА (#2) - ОТКЛЮЧЕНО
+            this.downloadBtn3.Enabled = false; //КНОПКА (#3) - ОТКЛЮЧЕНО
+            this.downloadAppBtn.Enabled = false; //КНОПКА "СКАЧАТЬ СВОЙ РУСИФИКАТОР" - ОТКЛЮЧЕНО
+            this.LWAIT.Visible = true; //ЗАГРУЗКА... - ВКЛЮЧЕНО
+            this.забекапитьФайлыToolStripMenuItem.Enabled = false; //ПУНКТ C ФАЙЛАМИ АРХИВИРИОВАТЬ - ОТКЛЮЧЕНО
+            this.восстановитьФайлыToolStripMenuItem.Enabled = false; //ПУНКТ C ФАЙЛАМИ ВОССТАНОВИТЬ - ОТКЛЮЧЕНО
+            this.установитьРусификаторВручнуюToolStripMenuItem.Enabled = false; //ОТКРЫТИЕ ДИРЕКТОРИИ АВТОМАТИЧЕСКОЙ УСТАНОВКИ - ОТКЛЮЧЕНО
+            this.полностьюОчиститьНастройкиToolStripMenuItem.Enabled = false; //ПУНКТ ЧИСТКИ НАСТРОЕК - ОТКЛЮЧЕНО
+            this.очиститьИнформациюОбУстановленномРусификатореToolStripMenuItem.Enabled = false; //ПУНКТ ОЧИСТКИ ИНФОРМАЦИИ ОБ УСТАНОВЛЕННОМ РУС - ОТКЛЮЧЕНО
+            this.установитьНовыйПутьДоИгрыToolStripMenuItem.Enabled = false; //ПУНКТА УСТАНОВКИ ПУТИ ДО ИГРЫ - ОТКЛЮЧЕНО
+            Thread th1 = new Thread(this.CheckUpdateRAR); // ИНИЦИАЛИЗАЦИЯ ДЛЯ (ПОТОК) - #1
+            th1.Start(); //ЗАПУСК ПОТОКА
+            this.textBoxLOG.AppendText(Environment.NewLine + " > Запускаю поток..."); //ВЫВОД (>)
+            Console.WriteLine("Запускаем поток *Преобразовываем ссылку скачивания русификатора*");
+        }
+
+        /// <summary>
+        /// This requests a direct link for the public archive. On success it passes the reply on
+        /// for parsing. On some network failures it retries through the next proxy on a new thread.
+        /// </summary>
+        public void CheckUpdateRAR() //ПРЕОБРАЗОВЫВАЕМ ССЫЛКУ СКАЧИВАНИЯ РУССИФИКАТОРА
+        {
+            try
+            {
+                // This method runs off the UI thread, so every log write goes through Invoke to
+                // reach textBoxLOG on its owning thread.
+                this.textBoxLOG.Invoke((Action) (() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
+                WebRequest myWebRequest = WebRequest.Create(this.HTTP_REQUEST_DOWNLOAD_YANDEX + this.LINK_PUBLIC_ZIP_YANDEX);
+                if (this.STATUS_COUNTRY == 1)
+                {
+                    // The proxy is applied only in the STATUS_COUNTRY == 1 mode. PROXY_SOLID holds
+                    // the entry picked by the rotation in the catch block below.
+                    myWebRequest.Proxy = new WebProxy(PROXY_SOLID);
+                }
+                Console.WriteLine("[*Преобразовываем ссылку скачивания русификатора*] - Отправляем запрос...");
+                // Only the first line of the response is kept. The parser in GetLinkRARYANDEX
+                // expects the href field to be on that line.
+                StreamReader streamReader = new StreamReader(myWebRequest.GetResponse().GetResponseStream());
+                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Получаю ответ..."); })); //ВЫВОД (>)
+                this.HTTP_RESPONSE_ZIP_YANDEX_API = streamReader.ReadLine();
+                Console.WriteLine("[*Преобразовываем ссылку скачивания русификатора*] - Получаем ответ...");
+                // This call runs synchronously on this worker thread, only after the response has
+                // been read successfully.
+                GetLinkRARYANDEX(); //ПЕРЕЙТИ К МЕТОДУ "Г.С.К."
+            }
+            catch (WebException status1)
+            {
+                // The status is copied into a local so the Invoke lambdas below capture the value
+                // rather than the exception.
+                WebExceptionStatus status = status1.Status;
+                #region 20
+
+                if (status1.Status == WebExceptionStatus.CacheEntryNotFound)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.ConnectFailure)
+                {
+                    // ConnectFailure, ProtocolError and SecureChannelFailure are the only statuses
+                    // that trigger proxy rotation, and only when STATUS_COUNTRY is 1. Every other
+                    // status is only written to the log.
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                    if (this.STATUS_COUNTRY == 1)
+                    {
+                        this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Защита в 5 секунд (proxy)... "); })); //ВЫВОД (>)
+                        // This sleeps the worker thread, not the UI thread, so the window still
+                        // repaints during the 5000 ms pause before the next proxy.
+                        Thread.Sleep(5000);//5000 MLS - 5 секунд
+                        // When the current proxy equals PROXY_MAX_LAST, the list is treated as
+                        // used up and refetched right away, without advancing the index.
+                        if (this.PROXY_SOLID == PROXY_MAX_LAST)
+                        {
+                            this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
+                            PROXY_MIN_LENGTH = 1;
+                            this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                        }
+                        else
+                        {
+                            PROXY_MIN_LENGTH++;
+                            // Once every index up to PROXY_MAX_LENGTH has been tried, the counter
+                            // resets to 1 and a fresh proxy list is requested through webBrowser2
+                            // instead of retrying here; the retry chain continues from its
+                            // DocumentCompleted handler.
+                            if (PROXY_MIN_LENGTH > PROXY_MAX_LENGTH)
+                            {
+                                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
+                                PROXY_MIN_LENGTH = 1;
+                                this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                            }
+                            else
+                            {
+                                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Получаю прокси... "); })); //ВЫВОД (>)
+                                // Indices start at 1 after every reset, so the element at index 0
+                                // of ProxySolidMass is never picked by this rotation; the highest
+                                // index used is PROXY_MAX_LENGTH.
+                                PROXY_SOLID = ProxySolidMass[PROXY_MIN_LENGTH];
+                                // Each retry runs on a new thread, and this thread ends once the
+                                // catch block finishes. Only one attempt is active at a time, but
+                                // the chain has no attempt limit beyond the rotation and refetch
+                                // logic.
+                                Thread th11 = new Thread(this.CheckUpdateRAR); // ИНИЦИАЛИЗАЦИЯ ДЛЯ (ПОТОК) - #1
+                                th11.Start(); //ЗАПУСК ПОТОКА
+                                Console.WriteLine("Запускаем поток *Преобразовываем ссылку скачивания русификатора*");
+                            }
+                        }
+                    }
+                }
+                if (status1.Status == WebExceptionStatus.ConnectionClosed)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.KeepAliveFailure)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.MessageLengthLimitExceeded)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.NameResolutionFailure)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.Pending)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.PipelineFailure)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.ProtocolError) //Для получения ответа сервера был получен ответ, который не является ответом на успешный запрос.
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                    if (this.STATUS_COUNTRY == 1)
+                    {
+                        this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Защита в 5 секунд (proxy)... "); })); //ВЫВОД (>)
+                        Thread.Sleep(5000);//5000 MLS - 5 секунд
+                        if (this.PROXY_SOLID == PROXY_MAX_LAST)
+                        {
+                            this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
+                            PROXY_MIN_LENGTH = 1;
+                            this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                        }
+                        else
+                        {
+                            PROXY_MIN_LENGTH++;
+                            if (PROXY_MIN_LENGTH > PROXY_MAX_LENGTH)
+                            {
+                                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
+                                PROXY_MIN_LENGTH = 1;
+                                this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                            }
+                            else
+                            {
+                                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Получаю прокси... "); })); //ВЫВОД (>)
+                                PROXY_SOLID = ProxySolidMass[PROXY_MIN_LENGTH];
+                                Thread th12 = new Thread(this.CheckUpdateRAR); // ИНИЦИАЛИЗАЦИЯ ДЛЯ (ПОТОК) - #1
+                                th12.Start(); //ЗАПУСК ПОТОКА
+                                Console.WriteLine("Запускаем поток *Преобразовываем ссылку скачивания русификатора*");
+                            }
+                        }
+                    }
+                    else
+                    {
+                        // A ProtocolError without the proxy mode is the only status that shows the
+                        // stage-1 error dialog.
+                        DialogInfoERROR_Stage_1(); //СООБЩЕНИЕ ОБ ОШИБКЕ
+                    }
+                }
+                if (status1.Status == WebExceptionStatus.ProxyNameResolutionFailure)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.ReceiveFailure)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.RequestCanceled) //webrequest был отменен. Класс WebRequest отменил этот запрос без дополнительной возможной причины.
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.RequestProhibitedByCachePolicy) //Запрос не мог быть выполнен, поскольку эта конкретная политика кэша не позволяет выполнять запрос.
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.RequestProhibitedByProxy) //Этот запрос не мог быть выполнен, поскольку прокси-сервер настроен на отказ выполнять запрос.
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.SecureChannelFailure) //Обработка SSL/TLS была прервана, например, потому что был получен недействительный сертификат SSL или аутентификация на основе сертификата клиента не удалась.
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                    if (this.STATUS_COUNTRY == 1)
+                    {
+                        this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Защита в 5 секунд (proxy)... "); })); //ВЫВОД (>)
+                        Thread.Sleep(5000);//5000 MLS - 5 секунд
+                        if (this.PROXY_SOLID == PROXY_MAX_LAST)
+                        {
+                            this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
+                            PROXY_MIN_LENGTH = 1;
+                            this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                        }
+                        else
+                        {
+                            PROXY_MIN_LENGTH++;
+                            if (PROXY_MIN_LENGTH > PROXY_MAX_LENGTH)
+                            {
+                                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
+                                PROXY_MIN_LENGTH = 1;
+                                this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                            }
+                            else
+                            {
+                                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Получаю прокси... "); })); //ВЫВОД (>)
+                                PROXY_SOLID = ProxySolidMass[PROXY_MIN_LENGTH];
+                                Thread th13 = new Thread(this.CheckUpdateRAR); // ИНИЦИАЛИЗАЦИЯ ДЛЯ (ПОТОК) - #1
+                                th13.Start(); //ЗАПУСК ПОТОКА
+                                Console.WriteLine("Запускаем поток *Преобразовываем ссылку скачивания русификатора*");
+                            }
+                        }
+                    }
+                }
+                if (status1.Status == WebExceptionStatus.SendFailure)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.ServerProtocolViolation) //Ответ сервером не является действительным ответом HTTP.
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.Success)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.Timeout)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.TrustFailure)
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                if (status1.Status == WebExceptionStatus.UnknownError) //Произошла неизвестная ошибка.
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                }
+                #endregion
+
+             }
+        }
+
+        /// <summary>
+        /// This extracts the direct archive link from the API reply saved in
+        /// HTTP_RESPONSE_ZIP_YANDEX_API and starts the download thread.
+        /// </summary>
+        public void GetLinkRARYANDEX() //Г.С.К.
+        {
+            Console.WriteLine("[*Преобразовываем ссылку скачивания русификатора*] - Преобразуем ссылку");
+            this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Преобразую ссылку..."); })); //ВЫВОД (>)
+            // The lazy group captures the text between "href":" and the next ","method", for
+            // example {"href":"X","method":"GET"} gives X.
+            Regex regex = new Regex("\"href\":\"(.*?)\",\"method\"");
+            // Every match overwrites the field, so the last "href" in the line wins. If nothing
+            // matches, LINK_PUBLIC_ZIP_YANDEX_API keeps its previous value.
+            for (Match match = regex.Match(this.HTTP_RESPONSE_ZIP_YANDEX_API); match.Success; match = match.NextMatch())
+            {
+                Console.WriteLine(match.Groups[1].Value);
+                this.LINK_PUBLIC_ZIP_YANDEX_API = match.Groups[1].Value;
+            }
+            Console.WriteLine("[*Преобразовываем ссылку скачивания русификатора*] - Готовая ссылка: " + LINK_PUBLIC_ZIP_YANDEX_API);
+            // The download runs on its own thread, so this method returns without waiting for it.
+            Thread th = new Thread(this.DownloadUpdateRar);  // ИНИЦИАЛИЗАЦИЯ ДЛЯ (ПОТОК) - #2
+            th.Start(); //ЗАПУСК ПОТОКА
+            this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Запускаю поток...."); })); //ВЫВОД (>)
+            Console.WriteLine("Запускаем поток *Скачивание русификатора*");
+        }
+    }
+}
