@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -9,6 +10,28 @@ namespace RusByPellaTia
 {
     public partial class Form1 : Form
     {
+        public int STATUS_INSTALL_RUS; //НОМЕР НАЖАТОЙ КНОПКИ СКАЧИВАНИЯ (1-3)
+        public int STATUS_COUNTRY; //РЕЖИМ (1 - ЧЕРЕЗ ПРОКСИ)
+        public int PROXY_MIN_LENGTH; //ИНДЕКС ТЕКУЩЕГО ПРОКСИ
+        public int PROXY_MAX_LENGTH; //ИНДЕКС ПОСЛЕДНЕГО ПРОКСИ
+        public string HTTP_REQUEST_DOWNLOAD_YANDEX; //ЗАПРОС К API ЯНДЕКС ДИСКА
+        public string LINK_PUBLIC_ZIP_YANDEX; //ПУБЛИЧНАЯ ССЫЛКА НА АРХИВ
+        public string HTTP_RESPONSE_ZIP_YANDEX_API; //ОТВЕТ API
+        public string LINK_PUBLIC_ZIP_YANDEX_API; //ПРЯМАЯ ССЫЛКА НА АРХИВ
+        public string HTTP_LINK_PROXY; //СТРАНИЦА СО СПИСКОМ ПРОКСИ
+        public string PROXY_SOLID; //ТЕКУЩИЙ ПРОКСИ
+        public string PROXY_MAX_LAST; //ПОСЛЕДНИЙ ПРОКСИ СПИСКА
+        public string[] ProxySolidMass; //СПИСОК ПРОКСИ
+
+        public Form1()
+        {
+            InitializeComponent();
+            this.HTTP_REQUEST_DOWNLOAD_YANDEX = ConfigurationManager.AppSettings["HTTP_REQUEST_DOWNLOAD_YANDEX"]; //НАСТРОЙКИ (App.config)
+            this.LINK_PUBLIC_ZIP_YANDEX = ConfigurationManager.AppSettings["LINK_PUBLIC_ZIP_YANDEX"];
+            this.HTTP_LINK_PROXY = ConfigurationManager.AppSettings["HTTP_LINK_PROXY"];
+            this.STATUS_COUNTRY = int.Parse(ConfigurationManager.AppSettings["STATUS_COUNTRY"]);
+        }
+
         private void DownloadBtn_Click(object sender, EventArgs e) //СКАЧИВАНИЕ РУСИФИКАТОРА (НАЖАТА КНОПКА #1)
         {
             this.textBoxLOG.AppendText(Environment.NewLine + Environment.NewLine + " === СКАЧИВАНИЕ РУСИФИКАТОРА ==="); //ВЫВОД (>)
@@ -349,6 +372,87 @@ namespace RusByPellaTia
             th.Start(); //ЗАПУСК ПОТОКА
             this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Запускаю поток...."); })); //ВЫВОД (>)
             Console.WriteLine("Запускаем поток *Скачивание русификатора*");
+        }
+
+        /// <summary>
+        /// This downloads the archive at LINK_PUBLIC_ZIP_YANDEX_API into the program's folder,
+        /// under the number of the button that started it, and then puts the form back.
+        /// </summary>
+        public void DownloadUpdateRar() //СКАЧИВАНИЕ РУСИФИКАТОРА
+        {
+            try
+            {
+                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Скачиваю русификатор..."); })); //ВЫВОД (>)
+                Console.WriteLine("[*Скачивание русификатора*] - Скачиваем русификатор...");
+                string PATH_RAR = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RUS_" + this.STATUS_INSTALL_RUS + ".rar");
+                WebClient webClient = new WebClient();
+                if (this.STATUS_COUNTRY == 1)
+                {
+                    webClient.Proxy = new WebProxy(PROXY_SOLID);
+                }
+                webClient.DownloadFile(this.LINK_PUBLIC_ZIP_YANDEX_API, PATH_RAR);
+                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Русификатор скачан: " + PATH_RAR); })); //ВЫВОД (>)
+                Console.WriteLine("[*Скачивание русификатора*] - Русификатор скачан: " + PATH_RAR);
+            }
+            catch (WebException status1)
+            {
+                WebExceptionStatus status = status1.Status;
+                this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
+                Console.WriteLine("[*Скачивание русификатора*] - Ошибка - " + status);
+            }
+            this.textBoxLOG.Invoke((Action)(() => { this.EnableControls(); })); //ВКЛЮЧЕНИЕ ЭЛЕМЕНТОВ
+        }
+
+        public void DialogInfoERROR_Stage_1() //СООБЩЕНИЕ ОБ ОШИБКЕ
+        {
+            Console.WriteLine("[*Преобразовываем ссылку скачивания русификатора*] - Ошибка: ссылка не получена");
+            this.textBoxLOG.Invoke((Action)(() =>
+            {
+                MessageBox.Show(this, "Не удалось получить ссылку на скачивание русификатора.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.EnableControls(); //ВКЛЮЧЕНИЕ ЭЛЕМЕНТОВ
+            }));
+        }
+
+        /// <summary>
+        /// This enables again every control that a download click disabled and hides LWAIT. It runs
+        /// on the UI thread.
+        /// </summary>
+        private void EnableControls() //ВКЛЮЧЕНИЕ ЭЛЕМЕНТОВ
+        {
+            this.checkingBtn.Enabled = true; //КНОПКА "ПРОВЕРКА ФАЙЛОВ" - ВКЛЮЧЕНО
+            this.downloadBtn.Enabled = true; //КНОПКА (#1) - ВКЛЮЧЕНО
+            this.downloadBtn2.Enabled = true; //КНОПКА (#2) - ВКЛЮЧЕНО
+            this.downloadBtn3.Enabled = true; //КНОПКА (#3) - ВКЛЮЧЕНО
+            this.downloadAppBtn.Enabled = true; //КНОПКА "СКАЧАТЬ СВОЙ РУСИФИКАТОР" - ВКЛЮЧЕНО
+            this.LWAIT.Visible = false; //ЗАГРУЗКА... - ОТКЛЮЧЕНО
+            this.забекапитьФайлыToolStripMenuItem.Enabled = true; //ПУНКТ C ФАЙЛАМИ АРХИВИРИОВАТЬ - ВКЛЮЧЕНО
+            this.восстановитьФайлыToolStripMenuItem.Enabled = true; //ПУНКТ C ФАЙЛАМИ ВОССТАНОВИТЬ - ВКЛЮЧЕНО
+            this.установитьРусификаторВручнуюToolStripMenuItem.Enabled = true; //ОТКРЫТИЕ ДИРЕКТОРИИ АВТОМАТИЧЕСКОЙ УСТАНОВКИ - ВКЛЮЧЕНО
+            this.полностьюОчиститьНастройкиToolStripMenuItem.Enabled = true; //ПУНКТ ЧИСТКИ НАСТРОЕК - ВКЛЮЧЕНО
+            this.очиститьИнформациюОбУстановленномРусификатореToolStripMenuItem.Enabled = true; //ПУНКТ ОЧИСТКИ ИНФОРМАЦИИ ОБ УСТАНОВЛЕННОМ РУС - ВКЛЮЧЕНО
+            this.установитьНовыйПутьДоИгрыToolStripMenuItem.Enabled = true; //ПУНКТА УСТАНОВКИ ПУТИ ДО ИГРЫ - ВКЛЮЧЕНО
+        }
+
+        /// <summary>
+        /// This takes every address:port of the page that webBrowser2 loaded into ProxySolidMass
+        /// from index 1 on, picks the proxy at PROXY_MIN_LENGTH and requests the link again.
+        /// </summary>
+        private void webBrowser2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) //СПИСОК ПРОКСИ ПОЛУЧЕН
+        {
+            MatchCollection matches = Regex.Matches(this.webBrowser2.DocumentText, @"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}:\d{1,5}");
+            this.ProxySolidMass = new string[matches.Count + 1]; //ИНДЕКС 0 НЕ ИСПОЛЬЗУЕТСЯ
+            for (int i = 0; i < matches.Count; i++)
+            {
+                this.ProxySolidMass[i + 1] = matches[i].Value;
+            }
+            this.PROXY_MAX_LENGTH = matches.Count;
+            this.PROXY_MAX_LAST = this.ProxySolidMass[this.PROXY_MAX_LENGTH];
+            this.PROXY_SOLID = this.ProxySolidMass[this.PROXY_MIN_LENGTH];
+            this.textBoxLOG.AppendText(Environment.NewLine + " > Получено прокси: " + this.PROXY_MAX_LENGTH); //ВЫВОД (>)
+            Console.WriteLine("[*Список прокси*] - Получено прокси: " + this.PROXY_MAX_LENGTH);
+            Thread th14 = new Thread(this.CheckUpdateRAR); // ИНИЦИАЛИЗАЦИЯ ДЛЯ (ПОТОК) - #1
+            th14.Start(); //ЗАПУСК ПОТОКА
+            Console.WriteLine("Запускаем поток *Преобразовываем ссылку скачивания русификатора*");
         }
     }
 }
