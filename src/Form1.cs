@@ -136,6 +136,7 @@ namespace RusByPellaTia
                 StreamReader streamReader = new StreamReader(myWebRequest.GetResponse().GetResponseStream());
                 this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Получаю ответ..."); })); //ВЫВОД (>)
                 this.HTTP_RESPONSE_ZIP_YANDEX_API = streamReader.ReadLine();
+                streamReader.Close(); //ЗАКРЫТИЕ ОТВЕТА (СОЕДИНЕНИЕ ВОЗВРАЩАЕТСЯ В ПУЛ)
                 Console.WriteLine("[*Преобразовываем ссылку скачивания русификатора*] - Получаем ответ...");
                 // This call runs synchronously on this worker thread, only after the response has
                 // been read successfully.
