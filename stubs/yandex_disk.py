@@ -44,7 +44,7 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_GET(self):
         url = urlsplit(self.path)  # an absolute URI when this server is used as a proxy
-        name = unquote(url.path[len("/files/"):]) if url.path.startswith("/files/") else ""
+        path = served_file(unquote(url.path[len("/files/"):])) if url.path.startswith("/files/") else None
         if url.path == "/v1/disk/public/resources/download":
             key = parse_qs(url.query).get("public_key", [""])[0]
             if served_file(key):
@@ -54,8 +54,8 @@ class Handler(BaseHTTPRequestHandler):
                 return
             error = {"error": "DiskNotFoundError", "description": "Resource not found."}
             self.reply(404, json.dumps(error).encode(), "application/json")
-        elif served_file(name):
-            with open(served_file(name), "rb") as f:
+        elif path:
+            with open(path, "rb") as f:
                 self.reply(200, f.read(), "application/octet-stream")
         elif url.path == "/proxy-list":
             self.reply(200, "".join(p + "\n" for p in PROXIES).encode(), "text/plain")
