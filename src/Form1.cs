@@ -156,8 +156,8 @@ namespace RusByPellaTia
                 if (status1.Status == WebExceptionStatus.ConnectFailure)
                 {
                     // ConnectFailure, ProtocolError and SecureChannelFailure are the only statuses
-                    // that trigger proxy rotation, and only when STATUS_COUNTRY is 1. Every other
-                    // status is only written to the log.
+                    // that trigger proxy rotation, and only when STATUS_COUNTRY is 1. A status that
+                    // starts no retry and no error dialog puts the form back after its log line.
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                     if (this.STATUS_COUNTRY == 1)
                     {
@@ -171,7 +171,7 @@ namespace RusByPellaTia
                         {
                             this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
                             PROXY_MIN_LENGTH = 1;
-                            this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                            this.webBrowser2.Invoke((Action)(() => { this.webBrowser2.Navigate(HTTP_LINK_PROXY); })); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted" (В ПОТОКЕ ФОРМЫ)
                         }
                         else
                         {
@@ -184,7 +184,7 @@ namespace RusByPellaTia
                             {
                                 this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
                                 PROXY_MIN_LENGTH = 1;
-                                this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                                this.webBrowser2.Invoke((Action)(() => { this.webBrowser2.Navigate(HTTP_LINK_PROXY); })); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted" (В ПОТОКЕ ФОРМЫ)
                             }
                             else
                             {
@@ -239,7 +239,7 @@ namespace RusByPellaTia
                         {
                             this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
                             PROXY_MIN_LENGTH = 1;
-                            this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                            this.webBrowser2.Invoke((Action)(() => { this.webBrowser2.Navigate(HTTP_LINK_PROXY); })); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted" (В ПОТОКЕ ФОРМЫ)
                         }
                         else
                         {
@@ -248,7 +248,7 @@ namespace RusByPellaTia
                             {
                                 this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
                                 PROXY_MIN_LENGTH = 1;
-                                this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                                this.webBrowser2.Invoke((Action)(() => { this.webBrowser2.Navigate(HTTP_LINK_PROXY); })); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted" (В ПОТОКЕ ФОРМЫ)
                             }
                             else
                             {
@@ -298,7 +298,7 @@ namespace RusByPellaTia
                         {
                             this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
                             PROXY_MIN_LENGTH = 1;
-                            this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                            this.webBrowser2.Invoke((Action)(() => { this.webBrowser2.Navigate(HTTP_LINK_PROXY); })); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted" (В ПОТОКЕ ФОРМЫ)
                         }
                         else
                         {
@@ -307,7 +307,7 @@ namespace RusByPellaTia
                             {
                                 this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Отправляю запрос..."); })); //ВЫВОД (>)
                                 PROXY_MIN_LENGTH = 1;
-                                this.webBrowser2.Navigate(HTTP_LINK_PROXY); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted"
+                                this.webBrowser2.Invoke((Action)(() => { this.webBrowser2.Navigate(HTTP_LINK_PROXY); })); //ПЕРЕЙТИ К МЕТОДУ "webBrowser2_DocumentCompleted" (В ПОТОКЕ ФОРМЫ)
                             }
                             else
                             {
@@ -346,6 +346,10 @@ namespace RusByPellaTia
                 }
                 #endregion
 
+                if (status != WebExceptionStatus.ProtocolError && !(this.STATUS_COUNTRY == 1 && (status == WebExceptionStatus.ConnectFailure || status == WebExceptionStatus.SecureChannelFailure))) //ПОВТОРА НЕТ
+                {
+                    this.textBoxLOG.Invoke((Action)(() => { this.EnableControls(); })); //ВКЛЮЧЕНИЕ ЭЛЕМЕНТОВ
+                }
              }
         }
 
@@ -360,8 +364,13 @@ namespace RusByPellaTia
             // The lazy group captures the text between "href":" and the next ","method", for
             // example {"href":"X","method":"GET"} gives X.
             Regex regex = new Regex("\"href\":\"(.*?)\",\"method\"");
-            // Every match overwrites the field, so the last "href" in the line wins. If nothing
-            // matches, LINK_PUBLIC_ZIP_YANDEX_API keeps its previous value.
+            // Every match overwrites the field, so the last "href" in the line wins. An empty reply
+            // or one without a match shows the stage-1 error dialog and starts no download.
+            if (this.HTTP_RESPONSE_ZIP_YANDEX_API == null || !regex.IsMatch(this.HTTP_RESPONSE_ZIP_YANDEX_API)) //ССЫЛКА НЕ ПОЛУЧЕНА
+            {
+                DialogInfoERROR_Stage_1(); //СООБЩЕНИЕ ОБ ОШИБКЕ
+                return;
+            }
             for (Match match = regex.Match(this.HTTP_RESPONSE_ZIP_YANDEX_API); match.Success; match = match.NextMatch())
             {
                 Console.WriteLine(match.Groups[1].Value);
@@ -436,11 +445,17 @@ namespace RusByPellaTia
 
         /// <summary>
         /// This takes every address:port of the page that webBrowser2 loaded into ProxySolidMass
-        /// from index 1 on, picks the proxy at PROXY_MIN_LENGTH and requests the link again.
+        /// from index 1 on, picks the proxy at PROXY_MIN_LENGTH and requests the link again. A page
+        /// with no address:port shows the stage-1 error dialog instead.
         /// </summary>
         private void webBrowser2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) //СПИСОК ПРОКСИ ПОЛУЧЕН
         {
             MatchCollection matches = Regex.Matches(this.webBrowser2.DocumentText, @"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}:\d{1,5}");
+            if (matches.Count == 0) //ПРОКСИ НЕ ПОЛУЧЕНЫ
+            {
+                DialogInfoERROR_Stage_1(); //СООБЩЕНИЕ ОБ ОШИБКЕ
+                return;
+            }
             this.ProxySolidMass = new string[matches.Count + 1]; //ИНДЕКС 0 НЕ ИСПОЛЬЗУЕТСЯ
             for (int i = 0; i < matches.Count; i++)
             {

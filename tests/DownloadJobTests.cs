@@ -111,11 +111,12 @@ public class DownloadJobTests : IDisposable
     }
 
     [Fact]
-    public void StandInDownIsWrittenToTheLog()
+    public void StandInDownIsWrittenToTheLogAndPutsTheFormBack()
     {
         FORM.HTTP_REQUEST_DOWNLOAD_YANDEX = "http://127.0.0.1:" + FreePort() + "/v1/disk/public/resources/download?public_key=";
         Click(3);
-        WaitFor(() => Log.Contains(" > Ошибка - ConnectFailure"));
+        WaitFor(() => FormIsBack);
+        Assert.Contains(" > Ошибка - ConnectFailure", Log);
     }
 
     [Fact]
