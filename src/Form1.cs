@@ -142,18 +142,18 @@ namespace RusByPellaTia
                 // been read successfully.
                 GetLinkRARYANDEX(); //ПЕРЕЙТИ К МЕТОДУ "Г.С.К."
             }
-            catch (WebException status1)
+            catch (WebException ex)
             {
                 // The status is copied into a local so the Invoke lambdas below capture the value
                 // rather than the exception.
-                WebExceptionStatus status = status1.Status;
+                WebExceptionStatus status = ex.Status;
                 #region 20
 
-                if (status1.Status == WebExceptionStatus.CacheEntryNotFound)
+                if (ex.Status == WebExceptionStatus.CacheEntryNotFound)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.ConnectFailure)
+                if (ex.Status == WebExceptionStatus.ConnectFailure)
                 {
                     // ConnectFailure, ProtocolError and SecureChannelFailure are the only statuses
                     // that trigger proxy rotation, and only when STATUS_COUNTRY is 1. A status that
@@ -204,31 +204,31 @@ namespace RusByPellaTia
                         }
                     }
                 }
-                if (status1.Status == WebExceptionStatus.ConnectionClosed)
+                if (ex.Status == WebExceptionStatus.ConnectionClosed)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.KeepAliveFailure)
+                if (ex.Status == WebExceptionStatus.KeepAliveFailure)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.MessageLengthLimitExceeded)
+                if (ex.Status == WebExceptionStatus.MessageLengthLimitExceeded)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.NameResolutionFailure)
+                if (ex.Status == WebExceptionStatus.NameResolutionFailure)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.Pending)
+                if (ex.Status == WebExceptionStatus.Pending)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.PipelineFailure)
+                if (ex.Status == WebExceptionStatus.PipelineFailure)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.ProtocolError) //Для получения ответа сервера был получен ответ, который не является ответом на успешный запрос.
+                if (ex.Status == WebExceptionStatus.ProtocolError) //Для получения ответа сервера был получен ответ, который не является ответом на успешный запрос.
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                     if (this.STATUS_COUNTRY == 1)
@@ -267,27 +267,27 @@ namespace RusByPellaTia
                         DialogInfoERROR_Stage_1(); //СООБЩЕНИЕ ОБ ОШИБКЕ
                     }
                 }
-                if (status1.Status == WebExceptionStatus.ProxyNameResolutionFailure)
+                if (ex.Status == WebExceptionStatus.ProxyNameResolutionFailure)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.ReceiveFailure)
+                if (ex.Status == WebExceptionStatus.ReceiveFailure)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.RequestCanceled) //webrequest был отменен. Класс WebRequest отменил этот запрос без дополнительной возможной причины.
+                if (ex.Status == WebExceptionStatus.RequestCanceled) //webrequest был отменен. Класс WebRequest отменил этот запрос без дополнительной возможной причины.
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.RequestProhibitedByCachePolicy) //Запрос не мог быть выполнен, поскольку эта конкретная политика кэша не позволяет выполнять запрос.
+                if (ex.Status == WebExceptionStatus.RequestProhibitedByCachePolicy) //Запрос не мог быть выполнен, поскольку эта конкретная политика кэша не позволяет выполнять запрос.
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.RequestProhibitedByProxy) //Этот запрос не мог быть выполнен, поскольку прокси-сервер настроен на отказ выполнять запрос.
+                if (ex.Status == WebExceptionStatus.RequestProhibitedByProxy) //Этот запрос не мог быть выполнен, поскольку прокси-сервер настроен на отказ выполнять запрос.
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.SecureChannelFailure) //Обработка SSL/TLS была прервана, например, потому что был получен недействительный сертификат SSL или аутентификация на основе сертификата клиента не удалась.
+                if (ex.Status == WebExceptionStatus.SecureChannelFailure) //Обработка SSL/TLS была прервана, например, потому что был получен недействительный сертификат SSL или аутентификация на основе сертификата клиента не удалась.
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                     if (this.STATUS_COUNTRY == 1)
@@ -320,27 +320,27 @@ namespace RusByPellaTia
                         }
                     }
                 }
-                if (status1.Status == WebExceptionStatus.SendFailure)
+                if (ex.Status == WebExceptionStatus.SendFailure)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.ServerProtocolViolation) //Ответ сервером не является действительным ответом HTTP.
+                if (ex.Status == WebExceptionStatus.ServerProtocolViolation) //Ответ сервером не является действительным ответом HTTP.
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.Success)
+                if (ex.Status == WebExceptionStatus.Success)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.Timeout)
+                if (ex.Status == WebExceptionStatus.Timeout)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.TrustFailure)
+                if (ex.Status == WebExceptionStatus.TrustFailure)
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                if (status1.Status == WebExceptionStatus.UnknownError) //Произошла неизвестная ошибка.
+                if (ex.Status == WebExceptionStatus.UnknownError) //Произошла неизвестная ошибка.
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
@@ -404,9 +404,9 @@ namespace RusByPellaTia
                 this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Русификатор скачан: " + PATH_RAR); })); //ВЫВОД (>)
                 Console.WriteLine("[*Скачивание русификатора*] - Русификатор скачан: " + PATH_RAR);
             }
-            catch (WebException status1)
+            catch (WebException ex)
             {
-                WebExceptionStatus status = status1.Status;
+                WebExceptionStatus status = ex.Status;
                 this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 Console.WriteLine("[*Скачивание русификатора*] - Ошибка - " + status);
             }
