@@ -147,7 +147,6 @@ namespace RusByPellaTia
                 // The status is copied into a local so the Invoke lambdas below capture the value
                 // rather than the exception.
                 WebExceptionStatus status = ex.Status;
-                #region 20
 
                 if (ex.Status == WebExceptionStatus.CacheEntryNotFound)
                 {
@@ -344,7 +343,6 @@ namespace RusByPellaTia
                 {
                     this.textBoxLOG.Invoke((Action)(() => { this.textBoxLOG.AppendText(Environment.NewLine + " > Ошибка - " + status); })); //ВЫВОД (>)
                 }
-                #endregion
 
                 if (status != WebExceptionStatus.ProtocolError && !(this.STATUS_COUNTRY == 1 && (status == WebExceptionStatus.ConnectFailure || status == WebExceptionStatus.SecureChannelFailure))) //ПОВТОРА НЕТ
                 {
